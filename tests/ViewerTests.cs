@@ -107,10 +107,12 @@ public class ViewerTests
     public void TitleStartLogsAHeadsetOnlyWhenPresent()
     {
         var log = new StringWriter();
+        var console = Console.Out;
         Console.SetOut(log);
         new Viewer();
         Assert.Equal("", log.ToString());
         new Viewer("Oculus", "Rift DK2");
+        Console.SetOut(console);
         Assert.Contains("VRDevice.family = Oculus", log.ToString());
         Assert.Contains("VRDevice.model = Rift DK2", log.ToString());
     }
