@@ -56,6 +56,9 @@ public class button_JOY : MonoBehaviour {
                 cameras [i].SetActive (false);
             }
 
+            // The canvas moves back under the main camera, which is the only one active again.
+            Ca.transform.SetParent (cameras [0].transform);
+
             cameras [1].SetActive (false);
             cameras[0].SetActive(true);
         }

@@ -7,10 +7,8 @@ public class buttontitle : MonoBehaviour {
 
     public void ButtonPush()
     {
-        SceneManager.LoadScene("title");
         _toClass.Invoke("FadeIn", 0f);
-        // This reload runs only if the object is still alive three seconds after the LoadScene
-        // call above.
+        // The title scene loads once the fade has had three seconds.
         Invoke("title", 3f);
     }
 

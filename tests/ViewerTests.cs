@@ -85,21 +85,22 @@ public class ViewerTests
         viewer.Type("JOY");
         Assert.True(On("Main Camera"));
         Assert.False(On("Control Camera"));
+        Assert.Same(viewer.objects["Main Camera"].transform, viewer.objects["Canvas"].transform.parent);
     }
 
     [Fact]
-    public void TitleLoadsTheTitleSceneFadesInAndReloads()
+    public void TitleFadesInThenLoadsTheTitleScene()
     {
         viewer.words["TITLE"]();
-        Assert.Equal("title", Host.scene);
         Host.Step();
         Assert.Equal(1f, viewer.fade.color.a);
         for (int i = 0; i < 16; i++)
             Host.Step();
         Assert.Equal(0f, viewer.fade.color.a);
-        Host.scene = null;
-        for (int i = 0; i < 48; i++)
+        for (int i = 0; i < 31; i++)
             Host.Step();
+        Assert.Null(Host.scene);
+        Host.Step();
         Assert.Equal("title", Host.scene);
     }
 
