@@ -13,7 +13,7 @@ public class button_JOY : MonoBehaviour {
 
     // カメラをリストに登録していく
     List<GameObject> cameras = new List<GameObject>();
-    static GameObject Ca;
+    static GameObject canvas;
 
     public GameObject main;
 
@@ -28,7 +28,7 @@ public class button_JOY : MonoBehaviour {
         cameras.Add(controlCamera);
         cameras.Add(mouseCamera);
         cameras.Add(orbitcamera);
-        Ca = GameObject.Find("Canvas");
+        canvas = GameObject.Find("Canvas");
 
         _parent = transform.parent.gameObject;
     }
@@ -46,7 +46,7 @@ public class button_JOY : MonoBehaviour {
 
             // The canvas moves under the control camera so it stays in view once that camera is
             // the only one active.
-            Ca.transform.SetParent (cameras [1].transform);
+            canvas.transform.SetParent (cameras [1].transform);
 
             cameras [0].SetActive (false);
             cameras [1].SetActive (true);
@@ -57,7 +57,7 @@ public class button_JOY : MonoBehaviour {
             }
 
             // The canvas moves back under the main camera, which is the only one active again.
-            Ca.transform.SetParent (cameras [0].transform);
+            canvas.transform.SetParent (cameras [0].transform);
 
             cameras [1].SetActive (false);
             cameras[0].SetActive(true);
